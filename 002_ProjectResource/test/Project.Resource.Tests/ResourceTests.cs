@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.Threading;
+using System.Threading.Tasks;
 using Project.Resource.Order;
 using Xunit;
 namespace Project.Resource.Tests
@@ -23,6 +24,11 @@ namespace Project.Resource.Tests
             Assert.Equal("[{\"JSLanguageTest\":\"This is a JavaScript language test\"}]", ResourceCache.GetJsonResource());
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("zh-CN");
             Assert.Equal("[{\"JSLanguageTest\":\"这是JavaScript语言测试\"}]", ResourceCache.GetJsonResource());
+            for (var round = 0; round < 100; round++)
+            {
+                ResourceCache.JsonResources.Clear();
+                Parallel.For(0, 4, i => ResourceCache.GetJsonResource());
+            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Collections;
 using System.Web.Script.Serialization;
@@ -24,10 +25,10 @@ namespace Project.Resource
                 //语言资源
                 var jsResources = JSResource.ResourceManager.GetResourceSet(Thread.CurrentThread.CurrentCulture, true, true);
                 var val = string.Format("[{0}]", json.Serialize(jsResources.OfType<DictionaryEntry>().ToDictionary(x => x.Key, x => x.Value)));
-                JsonResources.Add(key, val);
+                JsonResources.TryAdd(key, val);
             }
             return JsonResources[key];
         }
-        public static Dictionary<string, string> JsonResources = new Dictionary<string, string>();
+        public static ConcurrentDictionary<string, string> JsonResources = new ConcurrentDictionary<string, string>();
     }
 }
